@@ -1,0 +1,67 @@
+using System;
+using System.ComponentModel;
+using System.ComponentModel.Design;
+
+namespace VelroRel.NavMenu
+{
+    public class NavMenuItemConverter : ExpandableObjectConverter
+    {
+
+        public override bool CanConvertFrom(ITypeDescriptorContext context, Type sourceType) 
+        {
+            if (sourceType == typeof(string)) 
+            {
+                return true;
+            }
+            return base.CanConvertFrom(context, sourceType);
+        }
+
+        public override bool CanConvertTo(ITypeDescriptorContext context,Type destinationType) 
+        {
+            if (destinationType == typeof(string)) 
+            {
+                return true;
+            }
+            return base.CanConvertTo(context, destinationType);
+        }
+
+        public override object ConvertFrom(ITypeDescriptorContext context,System.Globalization.CultureInfo culture, object value) 
+        {
+            if (value == null) 
+            {
+                return new NavMenuItem();
+            }
+            else if (value is string) 
+            {
+                string s = (string)value;
+                if (s.Length == 0) 
+                {
+                    return new NavMenuItem();
+                }
+                return "NavMenuItem";
+            }
+            return base.ConvertFrom(context, culture, value);
+        }
+
+        public override object ConvertTo(ITypeDescriptorContext context, System.Globalization.CultureInfo culture, object value, Type destinationType) 
+        {
+            if (value != null) 
+            {
+                if (!(value is NavMenuItem)) 
+                {
+                    throw new ArgumentException("Invalid NavMenuItem", "value");
+                }
+            }
+
+            if (destinationType == typeof(string)) 
+            {
+                if (value == null) 
+                {
+                    return string.Empty;
+                }
+                return "NavMenuItem";
+            }
+            return base.ConvertTo(context, culture, value, destinationType);
+        }
+    }
+}
