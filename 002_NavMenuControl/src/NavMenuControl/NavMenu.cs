@@ -49,6 +49,7 @@ namespace VelroRel.NavMenu
             Category("Behavior"),
             Description("通过指定外部CSS文件定制控件的样式。"),
             Editor(typeof(CssUrlEditor), typeof(UITypeEditor)),
+            TypeConverter(typeof(CssFilePathConverter)),
             DefaultValue("内建CSS样式文件"), 
             UrlProperty("*.css")
         ]
