@@ -7,7 +7,5 @@ DB=${1:-SalaryCheckInout}
 mysqladmin ping >/dev/null 2>&1 || service mariadb start >/dev/null
 mysql -e "CREATE DATABASE IF NOT EXISTS \`$DB\` CHARACTER SET utf8mb4;
   CREATE USER IF NOT EXISTS 'salary'@'localhost' IDENTIFIED BY 'salary';
-  CREATE USER IF NOT EXISTS 'salary'@'127.0.0.1' IDENTIFIED BY 'salary';
-  GRANT ALL ON \`$DB\`.* TO 'salary'@'localhost';
-  GRANT ALL ON \`$DB\`.* TO 'salary'@'127.0.0.1';"
+  GRANT ALL ON \`$DB\`.* TO 'salary'@'localhost';"
 mysql "$DB" < 001_BLL/src/BLL/BLL/DAL/SalaryCheckInout.sql
