@@ -16,7 +16,7 @@ stop() {
 stop
 [ "${1:-}" = stop ] && exit 0
 
-for project in ../001_BLL/src/BLL/BLL/BLL.csproj ../002_NavMenuControl/src/NavMenuControl/NavMenuControl.csproj; do
+for project in ../src/BLL/BLL.csproj ../src/NavMenuControl/NavMenuControl.csproj; do
     dotnet publish "$project" -nologo -v quiet -o bin
 done
 bash ../db.sh SalaryCheckInout
