@@ -50,7 +50,7 @@ namespace VelroRel.NavMenu
             Description("通过指定外部CSS文件定制控件的样式。"),
             Editor(typeof(CssUrlEditor), typeof(UITypeEditor)),
             TypeConverter(typeof(CssFilePathConverter)),
-            DefaultValue("内建CSS样式文件"), 
+            DefaultValue(CssFilePathConverter.EmbeddedCss), 
             UrlProperty("*.css")
         ]
         public string CssFilePath
@@ -58,7 +58,7 @@ namespace VelroRel.NavMenu
             get
             {
                 if (this.ViewState["CssFilePath"] == null)
-                    return "内建CSS样式文件";
+                    return CssFilePathConverter.EmbeddedCss;
                 else
                     return (string)this.ViewState["CssFilePath"];
             }
@@ -178,7 +178,7 @@ namespace VelroRel.NavMenu
             {                
                 // whether or not to use the build-in one
                 string cssFile = control.CssFilePath;
-                if (cssFile == "内建CSS样式文件") cssFile = control.GetWebResourceCSSPath();
+                if (cssFile == CssFilePathConverter.EmbeddedCss) cssFile = control.GetWebResourceCSSPath();
 
                 return control.RegisterCSSFile(control.Page.Header, cssFile);
             }
