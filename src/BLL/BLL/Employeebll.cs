@@ -8,47 +8,32 @@ namespace BLL
         DAL.Employeedal de = new DAL.Employeedal();
         public DataTable selectT_STAFall()
         {
-            DataTable Tb = de.selectT_STAFall();
-
-            return Tb;
+            return de.selectT_STAFall();
         }
 
         public int InsertT_STAFall(Model.employeemodel me)
         {
-            int b = de.InsertT_STAFall(me);
-
-            return b;
+            return de.InsertT_STAFall(me);
         }
         
         public DataTable selectT_userWhereT_STAF(string FileName, string T_STAFID)
         {
-            DataTable Tb = de.selectT_userWhereT_STAF(FileName, T_STAFID);
-
-
-            return Tb;
+            return de.selectT_userWhereT_STAF(FileName, T_STAFID);
         }
 
         public int DeleteT_STAF(string _STAFFID)
         {
-
-            int b = de.DeleteT_STAF(_STAFFID);
-
-            return b;
+            return de.DeleteT_STAF(_STAFFID);
         }
 
         public DataTable selectT_STAFallwhereID(string _STAFFID)
         {
-            DataTable Tb = de.selectT_STAFallwhereID(_STAFFID);
-
-            return Tb;
+            return de.selectT_STAFallwhereID(_STAFFID);
         }
 
         public int UpdateT_STAF(Model.employeemodel me)
         {
-
-            int b = de.UpdateT_STAF(me);
-
-            return b;
+            return de.UpdateT_STAF(me);
         }
         
     }

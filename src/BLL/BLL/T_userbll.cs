@@ -57,48 +57,32 @@ namespace BLL
 
         public DataTable selectAllT_user()
         {
-            DataTable Tb = dt.selectAllT_user();
-
-            return Tb;
-
+            return dt.selectAllT_user();
         }
 
         public int DeleteT_user(string _UserID)
         {
-
-            int b = dt.DeleteT_user(_UserID);
-
-            return b;
+            return dt.DeleteT_user(_UserID);
         }
 
         public DataTable selectT_userWhere_UserID(string FileName, string _Username)
         {
-            DataTable Tb = dt.selectT_userWhere_UserID(FileName, _Username);
-
-
-            return Tb;
+            return dt.selectT_userWhere_UserID(FileName, _Username);
         }
 
         public int Update_User(Model.T_USERmodel mt)
         {
-
-            int b = dt.Update_User(mt);
-
-            return b;
+            return dt.Update_User(mt);
         }
 
         public int Insert_User(string username, string password, string level)
         {
-
-            int b = dt.Insert_User(username, password, level);
-
-            return b;
+            return dt.Insert_User(username, password, level);
         }
 
         public DataTable selectT_userWhere_Username(string _Userid)
         {
-            DataTable Tb = dt.selectT_userWhere_Username(_Userid);
-            return Tb;
+            return dt.selectT_userWhere_Username(_Userid);
         }
 
 
