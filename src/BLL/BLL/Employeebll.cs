@@ -16,9 +16,9 @@ namespace BLL
             return de.InsertT_STAFall(me);
         }
         
-        public DataTable selectT_userWhereT_STAF(string FileName, string T_STAFID)
+        public DataTable selectT_userWhereT_STAF(string FieldName, string neirong)
         {
-            return de.selectT_userWhereT_STAF(FileName, T_STAFID);
+            return de.selectT_userWhereT_STAF(FieldName, neirong);
         }
 
         public int DeleteT_STAF(string _STAFFID)

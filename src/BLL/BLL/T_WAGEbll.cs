@@ -25,9 +25,9 @@ namespace BLL
             return DT.selectT_WAGEAll();
         }//查询所有工资表
 
-        public System.Data.DataSet selectT_WAGEBYMONTH(string MONTH,string FileName ,string neirong)
+        public System.Data.DataSet selectT_WAGEBYMONTH(string MONTH,string FieldName ,string neirong)
         {
-            return DT.selectT_WAGEBYMONTH(MONTH,FileName ,neirong);
+            return DT.selectT_WAGEBYMONTH(MONTH,FieldName ,neirong);
         }//多条件工资表查询
 	}
 }

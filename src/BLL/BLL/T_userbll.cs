@@ -65,9 +65,9 @@ namespace BLL
             return dt.DeleteT_user(_UserID);
         }
 
-        public DataTable selectT_userWhere_UserID(string FileName, string _Username)
+        public DataTable selectT_userWhere_UserID(string FieldName, string neirong)
         {
-            return dt.selectT_userWhere_UserID(FileName, _Username);
+            return dt.selectT_userWhere_UserID(FieldName, neirong);
         }
 
         public int Update_User(Model.T_USERmodel mt)
@@ -80,9 +80,9 @@ namespace BLL
             return dt.Insert_User(username, password, level);
         }
 
-        public DataTable selectT_userWhere_Username(string _Userid)
+        public DataTable selectT_userWhere_Username(string _Username)
         {
-            return dt.selectT_userWhere_Username(_Userid);
+            return dt.selectT_userWhere_Username(_Username);
         }
 
 

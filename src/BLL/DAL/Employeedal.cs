@@ -18,10 +18,10 @@ namespace DAL
             return SqlHelper.ExecuteNonQuery(sql, SqlHelper.ModelParameters(me, Columns));
         }//员工录入
 
-        public DataTable selectT_userWhereT_STAF(string FileName, string T_STAFID)
+        public DataTable selectT_userWhereT_STAF(string FieldName, string neirong)
         {
-            return SqlHelper.ExecuteDataTable("SELECT * FROM T_STAF WHERE " + FileName + " LIKE @neirong ORDER BY STAFFID",
-                new MySqlParameter("@neirong", "%" + T_STAFID + "%"));
+            return SqlHelper.ExecuteDataTable("SELECT * FROM T_STAF WHERE " + FieldName + " LIKE @neirong ORDER BY STAFFID",
+                new MySqlParameter("@neirong", "%" + neirong + "%"));
         }//按指定列模糊查询员工
 
         public int DeleteT_STAF(string _STAFFID)

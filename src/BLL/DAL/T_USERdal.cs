@@ -27,10 +27,10 @@ namespace DAL
             return SqlHelper.ExecuteNonQuery("DELETE FROM T_USER WHERE UserID=@UserID", new MySqlParameter("@UserID", _UserID));
         }//删除用户
 
-        public DataTable selectT_userWhere_UserID(string FileName, string _Username)
+        public DataTable selectT_userWhere_UserID(string FieldName, string neirong)
         {
-            return SqlHelper.ExecuteDataTable("SELECT * FROM T_USER WHERE " + FileName + " LIKE @neirong ORDER BY UserID",
-                new MySqlParameter("@neirong", "%" + _Username + "%"));
+            return SqlHelper.ExecuteDataTable("SELECT * FROM T_USER WHERE " + FieldName + " LIKE @neirong ORDER BY UserID",
+                new MySqlParameter("@neirong", "%" + neirong + "%"));
         }//按指定列模糊查询用户
 
         public int Update_User(Model.T_USERmodel mt)
@@ -46,9 +46,9 @@ namespace DAL
                 new MySqlParameter("@UserName", username), new MySqlParameter("@PassWord", password), new MySqlParameter("@Level", level));
         }//添加用户
 
-        public DataTable selectT_userWhere_Username(string _Userid)
+        public DataTable selectT_userWhere_Username(string _Username)
         {
-            return SqlHelper.ExecuteDataTable("SELECT * FROM T_USER WHERE UserName=@UserName", new MySqlParameter("@UserName", _Userid));
+            return SqlHelper.ExecuteDataTable("SELECT * FROM T_USER WHERE UserName=@UserName", new MySqlParameter("@UserName", _Username));
         }//按用户名查用户
     }
 }

@@ -25,9 +25,9 @@ namespace DAL
             return SqlHelper.ExecuteDataSet("SELECT * FROM T_WAGE ORDER BY MONTH,STAFFID");
         }//查询所有工资表
 
-        public DataSet selectT_WAGEBYMONTH(string MONTH, string FileName, string neirong)
+        public DataSet selectT_WAGEBYMONTH(string MONTH, string FieldName, string neirong)
         {
-            return SqlHelper.ExecuteDataSet("SELECT * FROM T_WAGE WHERE MONTH=@MONTH AND " + FileName + " LIKE @neirong ORDER BY STAFFID",
+            return SqlHelper.ExecuteDataSet("SELECT * FROM T_WAGE WHERE MONTH=@MONTH AND " + FieldName + " LIKE @neirong ORDER BY STAFFID",
                 new MySqlParameter("@MONTH", MONTH), new MySqlParameter("@neirong", "%" + neirong + "%"));
         }//多条件工资表查询
     }
