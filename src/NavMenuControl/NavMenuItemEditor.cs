@@ -13,7 +13,9 @@ namespace VelroRel.NavMenu
         {
             return false;
         }
-        /// <summary>/// 指定集合中允许成员的类型/// </summary>
+        /// <summary>
+        /// 指定集合中允许成员的类型
+        /// </summary>
         protected override System.Type CreateCollectionItemType() 
         {
             return typeof(NavMenuItem);
